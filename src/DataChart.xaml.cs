@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace xamDataChartSuperDemo
+{
+    public partial class DataChart : UserControl
+    {
+        public DataChart()
+        {
+            InitializeComponent();
+        }
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            SeriesViewer seriesViewer = (SeriesViewer)xamDataChart1;
+            // The unit rect (0,0,1,1) spans the whole chart, undoing any zoom or pan.
+            seriesViewer.WindowRect = new Rect(0,0,1,1);
+        }
+        private void xamDataChart1_Loaded(object sender, RoutedEventArgs e)
+        {                   
+            ContentPresenter contentPresenter =
+                Infragistics.Windows.Utilities.GetDescendantFromName(xmLegend,
+                    "ContentPresenter") as ContentPresenter;
+
+            if (contentPresenter != null)
+            {
+
+
+                StackPanel sp = contentPresenter.Content as StackPanel;
+                if (sp != null)
+                {
+                    WrapPanel wp = new WrapPanel();
+                    wp.Orientation = Orientation.Horizontal;
+
+                    // Count is taken before the loop since removal shrinks Children as it runs.
+                    int spChildrenCount = sp.Children.Count;
+
+                    for (int i = 0; i < spChildrenCount; i++)
+                    {
+                        // Index 0 is read on every pass because each pass removes that child,
+                        // moving the next one to the front.
+                        ContentControl cc = sp.Children[0] as ContentControl;
+
+                        // A child has to leave the StackPanel before the WrapPanel can take it,
+                        // since an element has only one visual parent.
+                        sp.Children.Remove(sp.Children[0] as ContentControl);
+
+                        // Children that are not ContentControls are removed but not moved across,
+                        // so they drop out of the legend.
+                        if (cc != null)
+                            wp.Children.Add(cc);
+                    }
+
+                    contentPresenter.Content = wp;
+                }
+                 
+            
+            }
+
+        }
+    }
+}
