@@ -21,6 +21,12 @@ namespace xamDataChartSuperDemo
             // The unit rect (0,0,1,1) spans the whole chart, undoing any zoom or pan.
             seriesViewer.WindowRect = new Rect(0,0,1,1);
         }
+        private void chkMarkers_Click(object sender, RoutedEventArgs e)
+        {
+            // Every series shows circles while Markers is checked, and no markers while it is not.
+            foreach (LineSeries series in xamDataChart1.Series)
+                series.MarkerType = chkMarkers.IsChecked == true ? MarkerType.Circle : MarkerType.None;
+        }
         private void xamDataChart1_Loaded(object sender, RoutedEventArgs e)
         {                   
             ContentPresenter contentPresenter =
