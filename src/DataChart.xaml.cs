@@ -1,7 +1,10 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
+using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Infragistics.Controls;
 using Infragistics.Controls.Charts;
@@ -26,6 +29,15 @@ namespace xamDataChartSuperDemo
             // Every series shows circles while Markers is checked, and no markers while it is not.
             foreach (LineSeries series in xamDataChart1.Series)
                 series.MarkerType = chkMarkers.IsChecked == true ? MarkerType.Circle : MarkerType.None;
+        }
+        private void xamDataChart1_MouseMove(object sender, MouseEventArgs e)
+        {
+            Point position = e.GetPosition(xamDataChart1);
+            // The category under the pointer is the axis' item at the nearest index.
+            int index = (int)Math.Round(categoryDateAxis.UnscaleValue(position.X));
+            DataPoint point = (DataPoint)((IList)categoryDateAxis.ItemsSource)[index];
+            CategoryXCoordinateTextBlock.Text = point.Date.ToString();
+            CategoryYCoordinateTextBlock.Text = numericYAxis.UnscaleValue(position.Y).ToString("0.00");
         }
         private void xamDataChart1_Loaded(object sender, RoutedEventArgs e)
         {                   

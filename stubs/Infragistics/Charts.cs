@@ -1,11 +1,15 @@
 // Stand-in for the Infragistics chart controls, which no package registry serves here. It stands
 // in for a renderer too, so it draws nothing: it holds the chart's axes, series and window.
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
 
 namespace Infragistics.Controls.Charts
 {
@@ -20,6 +24,15 @@ namespace Infragistics.Controls.Charts
         public static readonly DependencyProperty WindowRectProperty = DependencyProperty.Register("WindowRect",
             typeof(Rect), typeof(SeriesViewer), new PropertyMetadata(new Rect(0, 0, 1, 1)));
 
+        public static readonly DependencyProperty HorizontalZoomableProperty =
+            DependencyProperty.Register("HorizontalZoomable", typeof(bool), typeof(SeriesViewer));
+
+        public static readonly DependencyProperty VerticalZoomableProperty =
+            DependencyProperty.Register("VerticalZoomable", typeof(bool), typeof(SeriesViewer));
+
+        public static readonly DependencyProperty CrosshairVisibilityProperty =
+            DependencyProperty.Register("CrosshairVisibility", typeof(Visibility), typeof(SeriesViewer));
+
         /// <summary>
         /// The part of the chart in view, as a part of the unit rect.
         /// </summary>
@@ -28,6 +41,46 @@ namespace Infragistics.Controls.Charts
             get => (Rect)GetValue(WindowRectProperty);
             set => SetValue(WindowRectProperty, value);
         }
+
+        public bool HorizontalZoomable
+        {
+            get => (bool)GetValue(HorizontalZoomableProperty);
+            set => SetValue(HorizontalZoomableProperty, value);
+        }
+
+        public bool VerticalZoomable
+        {
+            get => (bool)GetValue(VerticalZoomableProperty);
+            set => SetValue(VerticalZoomableProperty, value);
+        }
+
+        public Visibility CrosshairVisibility
+        {
+            get => (Visibility)GetValue(CrosshairVisibilityProperty);
+            set => SetValue(CrosshairVisibilityProperty, value);
+        }
+
+        // Drawn clear, so that the chart takes the mouse over all its area.
+        protected override void OnRender(DrawingContext drawingContext) =>
+            drawingContext.DrawRectangle(Brushes.Transparent, null, new Rect(RenderSize));
+
+        /// <summary>
+        /// The wheel narrows (forward) or widens the window in each zoomable direction, about the
+        /// pointer and kept inside the unit rect.
+        /// </summary>
+        protected override void OnMouseWheel(MouseWheelEventArgs e)
+        {
+            double scale = e.Delta > 0 ? 0.8 : 1.25;
+            Point pointer = e.GetPosition(this);
+            Rect window = WindowRect;
+            double width = HorizontalZoomable ? Math.Min(1, window.Width * scale) : window.Width;
+            double height = VerticalZoomable ? Math.Min(1, window.Height * scale) : window.Height;
+            double x = window.X + (window.Width - width) * pointer.X / ActualWidth;
+            double y = window.Y + (window.Height - height) * pointer.Y / ActualHeight;
+            WindowRect = new Rect(Clamp(x, 1 - width), Clamp(y, 1 - height), width, height);
+        }
+
+        private static double Clamp(double value, double max) => Math.Max(0, Math.Min(max, value));
     }
 
     public class XamDataChart : SeriesViewer
@@ -55,6 +108,7 @@ namespace Infragistics.Controls.Charts
 
     public abstract class Axis : FrameworkElement
     {
+        protected XamDataChart Chart => (XamDataChart)Parent;
     }
 
     public class CategoryXAxis : Axis
@@ -65,10 +119,30 @@ namespace Infragistics.Controls.Charts
         /// The member of each item that labels its category.
         /// </summary>
         public string Label { get; set; }
+
+        /// <summary>
+        /// The position under a pixel across the chart, from 0 to the last index of the items.
+        /// </summary>
+        public double UnscaleValue(double x)
+        {
+            Rect window = Chart.WindowRect;
+            return (window.X + x / Chart.ActualWidth * window.Width) * (ItemsSource.Cast<object>().Count() - 1);
+        }
     }
 
     public class NumericYAxis : Axis
     {
+        /// <summary>
+        /// The value under a pixel down the chart, from the greatest value of the series on this
+        /// axis at the top to the least at the bottom.
+        /// </summary>
+        public double UnscaleValue(double y)
+        {
+            double[] values = Chart.Series.Where(series => series.YAxis == this).SelectMany(series => series.Values()).ToArray();
+            Rect window = Chart.WindowRect;
+            double max = values.Max();
+            return max - (window.Y + y / Chart.ActualHeight * window.Height) * (max - values.Min());
+        }
     }
 
     public class LineSeries : FrameworkElement
@@ -124,6 +198,9 @@ namespace Infragistics.Controls.Charts
             get => (MarkerType)GetValue(MarkerTypeProperty);
             set => SetValue(MarkerTypeProperty, value);
         }
+
+        internal IEnumerable<double> Values() => ItemsSource.Cast<object>().Select(item =>
+            Convert.ToDouble(item.GetType().GetProperty(ValueMemberPath).GetValue(item)));
 
         private static DependencyProperty Register<T>(string name, PropertyChangedCallback changed = null) =>
             DependencyProperty.Register(name, typeof(T), typeof(LineSeries), new PropertyMetadata(changed));
