@@ -65,6 +65,7 @@ namespace xamDataChartSuperDemo
 
             reportPane.NavigatorDescription = "Test Navigator Description";
             reportPane.NavigatorTitle = "Test Navigator Title";
+            reportPane.OptionsMenuOpening += contentPane_OptionsMenuOpening;
 
             this.mainTabGroupPane.Items.Add(reportPane);
 
