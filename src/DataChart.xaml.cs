@@ -66,7 +66,7 @@ namespace xamDataChartSuperDemo
 
                         // A child has to leave the StackPanel before the WrapPanel can take it,
                         // since an element has only one visual parent.
-                        sp.Children.Remove(sp.Children[0] as ContentControl);
+                        sp.Children.RemoveAt(0);
 
                         // Children that are not ContentControls are removed but not moved across,
                         // so they drop out of the legend.
