@@ -20,9 +20,8 @@ namespace xamDataChartSuperDemo
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            SeriesViewer seriesViewer = (SeriesViewer)xamDataChart1;
             // The unit rect (0,0,1,1) spans the whole chart, undoing any zoom or pan.
-            seriesViewer.WindowRect = new Rect(0,0,1,1);
+            xamDataChart1.WindowRect = new Rect(0,0,1,1);
         }
         private void chkMarkers_Click(object sender, RoutedEventArgs e)
         {
