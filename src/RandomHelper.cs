@@ -7,9 +7,9 @@ namespace xamDataChartSuperDemo
     {         
         public static List<DataPoint> Generate()
         {
-            List<DataPoint> _DataPoints= new List<DataPoint>();
+            List<DataPoint> dataPoints= new List<DataPoint>();
 
-            _DataPoints.Clear();
+            dataPoints.Clear();
 
             double value = 250;
             double value2 = 350;
@@ -70,7 +70,7 @@ namespace xamDataChartSuperDemo
 
                 // Value through Value4 take the five walks in order, starting at 250, 350, 200,
                 // 300 and 200.
-                _DataPoints.Add(new DataPoint
+                dataPoints.Add(new DataPoint
                 {
 
                     Date = dt,
@@ -84,7 +84,7 @@ namespace xamDataChartSuperDemo
                 });
                 dt = dt.AddMinutes(30);
             }
-                return _DataPoints;
+                return dataPoints;
         }               
         /// <summary>
         /// Not seeded by hand, so every run gives different data.
